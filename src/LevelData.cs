@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+public class LevelData
+{
+
+	//' Singleton '
+	private List<string> subLevelData;
+	private static readonly LevelData instance;
+
+	private LevelData ()
+	{
+		Debug.Log ("INIT ONE TIME  NJJJJJJJJJJJ");
+		
+		subLevelData = new List<string>();
+		
+		ReadAllSubLevelData ();
+
+	}
+
+	// Singleton [Simple]
+	static LevelData ()
+	{
+		instance = new LevelData();
+	}
+
+	public static LevelData Instance { get { return instance; } }
+	//' End Singleton '
+
+
+	//===============================
+	void ReadAllSubLevelData ()
+	{
+		try {
+						TextAsset txtAsset = Resources.Load ("words.txt") as TextAsset;
+						// Only '\n' splits lines, so a "\r\n" file keeps '\r' on each entry and
+						// CheckWord fails to match.
+						string[] allWords = txtAsset.text.Split ('\n');
+						for (int i=0; i<allWords.Length; i++)
+			{
+				if (allWords[i].Length>0)
+					{
+						subLevelData.Add (allWords [i]);
+					}
+			}
+						// Counts all split pieces, empty lines included.
+						Debug.Log ("puzzleGrids = " + allWords.Length);
+				} catch (Exception e) {
+						// Any failure leaves the list empty, so every CheckWord returns false.
+						Console.WriteLine ("{0}\n", e.Message);
+				}
+	}
+
+
+	public bool CheckWord(string word)
+	{
+		
+		// Linear, case-sensitive search.
+		bool wExists = subLevelData.Contains(word);
+		
+
+		return wExists;
+	}
+
+}

@@ -1,0 +1,117 @@
+using UnityEngine;
+using UnityEngine.UI ;
+using SmartLocalization ;
+
+public class QuestScrollList : MonoBehaviour {
+
+	public GameObject itemPrefab ;
+	public SpriteRenderer completionImage ;
+
+	void OnEnable(){
+	}
+	// Use this for initialization
+	void Start () {
+		// One row per quest entry, named Quest1 to QuestN in child order, which
+		// FillQuestCompletionData relies on.
+		for(int i = 1; i <= Reader.Instance.QuestDataList.Count ; i++) {
+			GameObject item1Obj = Instantiate(itemPrefab)as GameObject; 
+
+			item1Obj.name = "Quest"+i ;
+			RectTransform item1Trans = item1Obj.GetComponent<RectTransform>() ;
+
+			// Passing false keeps the prefab's local layout instead of its world position.
+			item1Obj.transform.SetParent(this.gameObject.transform,false);
+			item1Trans.localScale = new Vector3(1,1,1);
+
+		}
+		FillQuestCompletionData ();
+		// Resets content position
+		Vector3 currentPos = this.gameObject.transform.parent.GetComponent<ScrollRect>().content.position ;
+		currentPos.y = 0 ;
+		this.gameObject.transform.parent.GetComponent<ScrollRect>().content.position = currentPos;
+	}
+	public void  FillQuestCompletionData(){
+		int i = 1 ;
+		int totalKeys = PreviewLabs.PlayerPrefs.GetInt("keyLevels",0) ; 
+		int totalL = PreviewLabs.PlayerPrefs.GetInt("145L",0) ;
+		int totoalNewL = PreviewLabs.PlayerPrefs.GetInt("130L",0) ;
+		int totalMedical = PreviewLabs.PlayerPrefs.GetInt("115L",0) ;
+
+		int totalLetter = PreviewLabs.PlayerPrefs.GetInt("300CC",0) ;
+		int totalMarvels = PreviewLabs.PlayerPrefs.GetInt("245CC",0) ;
+		float val = 0 ;
+
+		// i counts children from 1, so the nth child shows text key Qn and quest n's progress.
+		foreach (Transform child in transform) {
+			Text textField = child.FindChild("QuestDetail").transform.GetComponent<Text>();
+			if(textField!=null){
+				string key  = "Q"+i ; 
+				textField.text  = LanguageManager.Instance.GetTextValue (key);
+
+			}
+			// Each quest's progress is a saved count over its target, so 7 of 10 gives 0.7.
+			switch(i){ 
+			case 1:
+				val  =  ((float)totalMedical/10) ;
+				break ;
+			case 2:
+				val  =  ((float)totoalNewL/10) ;
+				break ;
+			case 3:
+				val =   ((float)totalL/10) ;
+				break ;
+			case 4: 
+				val =   ((float)totalMarvels/5) ;
+				break ;
+			case 5:
+				val =   ((float)totalLetter/5) ;
+				break ;
+			case 6:
+				val  =  ((float)totalKeys/10) ;
+				break ;
+			case 7:
+				val  =  ((float)totalKeys/15) ;
+				break ;
+
+			case 8:
+				val =   ((float)totalKeys/20) ;
+
+				break ;
+			case 9: 
+				val  =  ((float)totalKeys/25) ;
+
+				break ;
+			default:
+				break ;
+				
+			}
+			Slider slider = child.FindChild("Slider").transform.GetComponent<Slider>() ;
+			if(slider!=null){
+				slider.value = val ;
+
+			}
+			Text valText = child.FindChild("Value").transform.GetComponent<Text>();
+			if(valText!=null){
+				// The percent is rounded and capped. 25 keys on quest 6 gives 250, which is shown
+				// as 100% with the completion sprite.
+				float val1 = Mathf.RoundToInt(val*100);
+
+				if(val1>=100)
+				{
+					val1  = 100 ;
+					Image greenTik = child.FindChild("Icon").transform.GetComponent<Image>();
+					if(greenTik!=null){
+
+						greenTik.sprite = completionImage.sprite ;
+					}
+
+				}
+				valText.text = val1+"%" ;
+
+			}
+			i++ ;
+			
+		}
+
+	}
+}
