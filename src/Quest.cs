@@ -1,0 +1,4 @@
+public class Quest
+{
+	public string details;
+}
