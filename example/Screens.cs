@@ -86,6 +86,8 @@ public static class Screens
 		SubLevelScroll list = ScrollList<SubLevelScroll>(Child<RectTransform>(null, "SubLevels").gameObject);
 		list.earnedStar = Child<SpriteRenderer>(list.gameObject, "EarnedStar");
 		list.earnedStar.sprite = new Sprite { name = "star_earned" };
+		list.unearnedStar = Child<SpriteRenderer>(list.gameObject, "UnearnedStar");
+		list.unearnedStar.sprite = new Sprite { name = "star_empty" };
 		list.subLevelButtons = new Button[buttons];
 		for (int i = 0; i < buttons; i++) {
 			list.subLevelButtons[i] = Buttons(list.gameObject, "SubLevel" + (i + 1), "IconImg");

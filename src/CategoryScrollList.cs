@@ -141,9 +141,8 @@ public class CategoryScrollList : MonoBehaviour
 	}
 	void CheckButton()
 	{
-		// CheckButton has no length or null guard of its own. It indexes LevelDataList[i] for i
-		// 7..11, so it needs at least that many categories whenever that many buttons exist.
-		for(int i=0;i<levelButtons.Length;i++)
+		// Only buttons with a list entry are checked; the fill has hidden the others.
+		for(int i=0;i<levelButtons.Length && i<Reader.Instance.LevelDataList.Count;i++)
 		{
 			// Indices 7..11 each have their own enX_lock flag, from en8_lock to en12_lock. Index
 			// 12 and above get no lock handling here and keep the lock look set in the fill.
@@ -167,6 +166,7 @@ public class CategoryScrollList : MonoBehaviour
 						details.text = needText+" "+Reader.Instance.LevelDataList[i].puzzleCount+" "+unlockMessage;
 					}
 				}else if(!GameData.en8_lock && i==7){
+					levelButtons[i].interactable = true;
 					levelButtons[i].image.color = unlockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){
@@ -241,6 +241,7 @@ public class CategoryScrollList : MonoBehaviour
 						details.text = needText+" "+Reader.Instance.LevelDataList[i].puzzleCount+" "+unlockMessage;
 					}
 				}else if(!GameData.en9_lock && i==8){
+					levelButtons[i].interactable = true;
 					levelButtons[i].image.color = unlockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){
@@ -307,6 +308,7 @@ public class CategoryScrollList : MonoBehaviour
 						details.text = needText+" "+Reader.Instance.LevelDataList[i].puzzleCount+" "+unlockMessage;
 					}
 				}else if(!GameData.en10_lock && i==9){
+					levelButtons[i].interactable = true;
 					levelButtons[i].image.color = unlockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){
@@ -372,6 +374,7 @@ public class CategoryScrollList : MonoBehaviour
 						details.text = needText+" "+Reader.Instance.LevelDataList[i].puzzleCount+" "+unlockMessage;
 					}
 				}else if(!GameData.en11_lock && i==10){
+					levelButtons[i].interactable = true;
 					levelButtons[i].image.color = unlockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){
@@ -437,6 +440,7 @@ public class CategoryScrollList : MonoBehaviour
 						details.text = needText+" "+Reader.Instance.LevelDataList[i].puzzleCount+" "+unlockMessage;
 					}
 				}else if(!GameData.en12_lock && i==11){
+					levelButtons[i].interactable = true;
 					levelButtons[i].image.color = unlockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){

@@ -34,7 +34,7 @@ public class LevelData
 	void ReadAllSubLevelData ()
 	{
 		try {
-						TextAsset txtAsset = Resources.Load ("words.txt") as TextAsset;
+						TextAsset txtAsset = Resources.Load ("words") as TextAsset;
 						// Only '\n' splits lines, so a "\r\n" file keeps '\r' on each entry and
 						// CheckWord fails to match.
 						string[] allWords = txtAsset.text.Split ('\n');
@@ -49,7 +49,7 @@ public class LevelData
 						Debug.Log ("puzzleGrids = " + allWords.Length);
 				} catch (Exception e) {
 						// Any failure leaves the list empty, so every CheckWord returns false.
-						Console.WriteLine ("{0}\n", e.Message);
+						Debug.LogError (e.Message);
 				}
 	}
 

@@ -18,7 +18,7 @@ public class Reader
 	private Reader ()
 	{
 		// One category a line: name|icon|background|puzzle names separated by commas.
-		string[] categories = ReadLines ("categories.txt");
+		string[] categories = ReadLines ("categories");
 		LevelDataList = new List<SubLevel>();
 		SubLevelDetails = new string[categories.Length][];
 		for (int i=0; i<categories.Length; i++)
@@ -30,7 +30,7 @@ public class Reader
 
 		// One quest a line, in quest id order.
 		QuestDataList = new List<Quest>();
-		foreach (string details in ReadLines ("quests.txt"))
+		foreach (string details in ReadLines ("quests"))
 		{
 			QuestDataList.Add (new Quest { details = details });
 		}

@@ -7,6 +7,7 @@ public class SubLevelScroll : MonoBehaviour {
 	public Button[] subLevelButtons;
 
 	public SpriteRenderer earnedStar;
+	public SpriteRenderer unearnedStar;
 
 	void Start () {
 	}
@@ -34,11 +35,15 @@ public class SubLevelScroll : MonoBehaviour {
 			Image[] stars = subLevelButtons[i].transform.FindChild("StarPanel").GetComponentsInChildren<Image>();
 			if(stars!=null)
 			{
-				// Only the first starEarned images get the earned sprite; the rest keep whatever
-				// sprite they already show.
+				// The first starEarned images get the earned sprite; the rest get the unearned one,
+				// so a star earned in an earlier fill does not stay.
 				for(int s = 0; s< starEarned; s++)
 				{
 					stars[s].sprite = earnedStar.sprite;
+				}
+				for(int s = starEarned; s< stars.Length; s++)
+				{
+					stars[s].sprite = unearnedStar.sprite;
 				}
 			}
 

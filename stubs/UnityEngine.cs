@@ -297,14 +297,14 @@ namespace UnityEngine
 
 	public static class Resources
 	{
-		// Reads from the Resources folder beside the running assembly: the exact file name first,
-		// else that name with any extension. Images load as Sprites, other files as TextAssets.
+		// Reads from the Resources folder beside the running assembly. As in Unity, the path leaves
+		// out the extension. Images load as Sprites, other files as TextAssets.
 		public static Object Load(string path)
 		{
 			string full = Path.Combine(AppContext.BaseDirectory, "Resources", path);
 			string folder = Path.GetDirectoryName(full);
-			string file = File.Exists(full) ? full
-				: Directory.Exists(folder) ? Directory.GetFiles(folder, Path.GetFileName(full) + ".*").FirstOrDefault() : null;
+			string file = Directory.Exists(folder)
+				? Directory.GetFiles(folder, Path.GetFileName(full) + ".*").FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == Path.GetFileName(full)) : null;
 			if (file == null)
 				return null;
 			string assetName = Path.GetFileNameWithoutExtension(file);

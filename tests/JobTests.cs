@@ -79,6 +79,11 @@ public class JobTests : ScreenTest
 		Assert.False(list.subLevelButtons[5].gameObject.activeSelf);
 		list.BackButtonPressed();
 		Assert.True(list.subLevelButtons.All(b => b.gameObject.activeSelf));
+
+		// A refill for a category with fewer stars shows its own stars, not the earlier ones.
+		GameData.mainCategory = 3;
+		list.FillDataForSublevels(Reader.Instance.LevelDataList.GetRange(0, 5));
+		Assert.All(first.transform.FindChild("StarPanel").GetComponentsInChildren<Image>(), i => Assert.Equal("star_empty", i.sprite.name));
 	}
 
 	[Fact]

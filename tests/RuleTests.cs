@@ -43,10 +43,16 @@ public class RuleTests : ScreenTest
 		list.CheckLockUnlock();
 		Screens.Wait(0.4f);
 		Assert.False(alert.activeSelf);
+
+		// Unlocked later in the session, a category becomes clickable again on the next refill.
+		GameData.en10_lock = false;
+		list.FillDataForAvailableCategories();
+		Screens.Wait(0.4f);
+		Assert.True(science.interactable);
 	}
 
 	[Fact]
-	public void RefillShowsSlotsAgainWhenTheListGrows()
+	public void RefillShowsTheSlotsOfTheListAsItGrowsOrShrinks()
 	{
 		CategoryScrollList list = Screens.Categories(15);
 		Screens.Wait(0.1f);
@@ -58,6 +64,18 @@ public class RuleTests : ScreenTest
 			Assert.Null(Slot(list, "Slot14"));
 		} finally {
 			Reader.Instance.LevelDataList.RemoveAt(12);
+		}
+
+		// A list shorter than the lock check's twelve: the check runs on what is there.
+		var later = Reader.Instance.LevelDataList.GetRange(8, 4);
+		Reader.Instance.LevelDataList.RemoveRange(8, 4);
+		try {
+			list.FillDataForAvailableCategories();
+			Screens.Wait(0.4f);
+			Assert.Null(Slot(list, "Slot9"));
+			Assert.False(Slot(list, "Slot8").interactable);
+		} finally {
+			Reader.Instance.LevelDataList.AddRange(later);
 		}
 	}
 
