@@ -25,8 +25,8 @@ public class CategoryScrollList : MonoBehaviour
 	}
 	public void UpdateText()
 	{
-		needText = SmartLocalization.LanguageManager.Instance.GetTextValue( "Need" );
-		unlockMessage = SmartLocalization.LanguageManager.Instance.GetTextValue( "ToUnlock" );
+		needText = SmartLocalization.LanguageManager.Instance.GetTextValue( Constants.NEED_TEXT );
+		unlockMessage = SmartLocalization.LanguageManager.Instance.GetTextValue( Constants.UNLOCK_TEXT );
 	
 		puzzles = SmartLocalization.LanguageManager.Instance.GetTextValue( "Puzzles" );
 	}
@@ -49,8 +49,8 @@ public class CategoryScrollList : MonoBehaviour
 
 		// Reloaded after the fill, so the first fill uses the strings set by OnEnable. The
 		// "Puzzles" string is not reloaded here.
-		needText = SmartLocalization.LanguageManager.Instance.GetTextValue( "Need" );
-		unlockMessage = SmartLocalization.LanguageManager.Instance.GetTextValue( "ToUnlock" );
+		needText = SmartLocalization.LanguageManager.Instance.GetTextValue( Constants.NEED_TEXT );
+		unlockMessage = SmartLocalization.LanguageManager.Instance.GetTextValue( Constants.UNLOCK_TEXT );
 	}
 
 	//deactivate all but the avalable categories

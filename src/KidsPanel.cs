@@ -14,6 +14,6 @@ public class KidsPanel : MonoBehaviour {
     {
         // Reads the text when the panel is enabled; call UpdateText after a language change while
         // visible.
-        kidsText.text = LanguageManager.Instance.GetTextValue("KidsMode");
+        kidsText.text = LanguageManager.Instance.GetTextValue(Constants.KIDS_MODE);
     }
 }

@@ -45,12 +45,12 @@ public class PausePanel : MonoBehaviour {
 
 	}
 	public void UpdateText(){
-		pauseHeadText.text  =  LanguageManager.Instance.GetTextValue ("PauseHead") ;
-		wordFoundText.text  =  LanguageManager.Instance.GetTextValue ("PauseFound") ;
-		currentTimeText.text  =  LanguageManager.Instance.GetTextValue ("PauseTime") ;
-		resumeText.text  =  LanguageManager.Instance.GetTextValue ("PauseResume") ;
-		playAgainText.text  =  LanguageManager.Instance.GetTextValue ("PauseAgain") ;
-		inviteText.text  =  LanguageManager.Instance.GetTextValue ("FBIvite") ;
+		pauseHeadText.text  =  LanguageManager.Instance.GetTextValue (Constants.PAUSE_HEADER_TEXT) ;
+		wordFoundText.text  =  LanguageManager.Instance.GetTextValue (Constants.PAUSE_WORD_FOUND) ;
+		currentTimeText.text  =  LanguageManager.Instance.GetTextValue (Constants.PAUSE_CURRENT_TIME) ;
+		resumeText.text  =  LanguageManager.Instance.GetTextValue (Constants.PAUSE_RESUME) ;
+		playAgainText.text  =  LanguageManager.Instance.GetTextValue (Constants.PAUSE_PLAY_AGAIN) ;
+		inviteText.text  =  LanguageManager.Instance.GetTextValue (Constants.SETTING_INVITE) ;
 
 	}
 }

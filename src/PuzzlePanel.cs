@@ -15,18 +15,18 @@ public class PuzzlePanel : MonoBehaviour {
 
 	public void UpdateText(){
 	
-		catBtnText.text = LanguageManager.Instance.GetTextValue ("PuzzleCat") ;
-		questBtnText.text = LanguageManager.Instance.GetTextValue ("PuzzleQuest") ;
-		keysBtnText.text = LanguageManager.Instance.GetTextValue ("PuzzleKeys" ) ;
+		catBtnText.text = LanguageManager.Instance.GetTextValue (Constants.PUZZLE_CAT_BTN) ;
+		questBtnText.text = LanguageManager.Instance.GetTextValue (Constants.PUZZLE_QUEST_BTN) ;
+		keysBtnText.text = LanguageManager.Instance.GetTextValue (Constants.PUZZLE_KEYS_BTN ) ;
 		// Appends the key count to the localized label, so 3 keys gives the label followed by
 		// "(3)".
 		keysBtnText.text = keysBtnText.text+"("+GameData.totalKeys+")" ;
-		howToText.text  = LanguageManager.Instance.GetTextValue ("KeyHowTo") ;
-		hint1Text.text = LanguageManager.Instance.GetTextValue ("KeyHint1") ;
-		hint2Text.text = LanguageManager.Instance.GetTextValue ("KeyHint2") ;
-		hint3Text.text = LanguageManager.Instance.GetTextValue ("KeyHint3") ;
+		howToText.text  = LanguageManager.Instance.GetTextValue (Constants.PUZZLE_HOW_TO) ;
+		hint1Text.text = LanguageManager.Instance.GetTextValue (Constants.PUZZLE_HINT_ONE) ;
+		hint2Text.text = LanguageManager.Instance.GetTextValue (Constants.PUZZLE_HINT_TWO) ;
+		hint3Text.text = LanguageManager.Instance.GetTextValue (Constants.PUZZLE_HINT_THIRD) ;
 		// Bare count. Both places read GameData.totalKeys only when UpdateText runs.
 		keyCount.text  = ""+GameData.totalKeys  ;
-		inviteText.text = LanguageManager.Instance.GetTextValue ("FBIvite") ;
+		inviteText.text = LanguageManager.Instance.GetTextValue (Constants.SETTING_INVITE) ;
 	}
 }

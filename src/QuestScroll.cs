@@ -15,12 +15,12 @@ public class QuestScroll : MonoBehaviour
     /// </summary>
     public void FillQuestCompletionData(List<Quest> questsData)
     {
-        int gamesPlayed = PreviewLabs.PlayerPrefs.GetInt("5SL", 0);
-        int bestScore = PreviewLabs.PlayerPrefs.GetInt("145L", 0);
-        int wordsFound = PreviewLabs.PlayerPrefs.GetInt("130L", 0);
-        int maxTime = PreviewLabs.PlayerPrefs.GetInt("115L", 0);
-        int coinPlayed = PreviewLabs.PlayerPrefs.GetInt("300CC", 0);
-        int powerUsed = PreviewLabs.PlayerPrefs.GetInt("245CC", 0);
+        int gamesPlayed = PreviewLabs.PlayerPrefs.GetInt(Constants.FIVE_STAR_LEVEL, 0);
+        int bestScore = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_145_LEVEL, 0);
+        int wordsFound = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_130_LEVEL, 0);
+        int maxTime = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_115_LEVEL, 0);
+        int coinPlayed = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_300, 0);
+        int powerUsed = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_245, 0);
 
         float ratio = 0f;
 

@@ -32,13 +32,13 @@ public class QuestScrollList : MonoBehaviour {
 	}
 	public void  FillQuestCompletionData(){
 		int i = 1 ;
-		int totalKeys = PreviewLabs.PlayerPrefs.GetInt("keyLevels",0) ; 
-		int totalL = PreviewLabs.PlayerPrefs.GetInt("145L",0) ;
-		int totoalNewL = PreviewLabs.PlayerPrefs.GetInt("130L",0) ;
-		int totalMedical = PreviewLabs.PlayerPrefs.GetInt("115L",0) ;
+		int totalKeys = PreviewLabs.PlayerPrefs.GetInt(Constants.KEY_LEVEL,0) ; 
+		int totalL = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_145_LEVEL,0) ;
+		int totoalNewL = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_130_LEVEL,0) ;
+		int totalMedical = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_115_LEVEL,0) ;
 
-		int totalLetter = PreviewLabs.PlayerPrefs.GetInt("300CC",0) ;
-		int totalMarvels = PreviewLabs.PlayerPrefs.GetInt("245CC",0) ;
+		int totalLetter = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_300,0) ;
+		int totalMarvels = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_245,0) ;
 		float val = 0 ;
 
 		// i counts children from 1, so the nth child shows text key Qn and quest n's progress.

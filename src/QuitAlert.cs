@@ -14,10 +14,10 @@ public class QuitAlert : MonoBehaviour {
 	void Start () {
 		
 		// Texts are set once, in Start.
-		title.text = LanguageManager.Instance.GetTextValue ("AlertQuit") ;
-		message.text = LanguageManager.Instance.GetTextValue ("QuitMsg") ;
-		yesText.text = LanguageManager.Instance.GetTextValue ("Yes") ; 
-		noText.text = LanguageManager.Instance.GetTextValue ("No") ;
+		title.text = LanguageManager.Instance.GetTextValue (Constants.ALERT_QUIT) ;
+		message.text = LanguageManager.Instance.GetTextValue (Constants.QUIT_MSG) ;
+		yesText.text = LanguageManager.Instance.GetTextValue (Constants.ALERT_YES) ; 
+		noText.text = LanguageManager.Instance.GetTextValue (Constants.ALERT_NO) ;
 	}
 	public void StayAlert(){
 		

@@ -55,10 +55,10 @@ public class ResultPanel : MonoBehaviour {
 
 	}
 	public void UpdateText(){
-		resultHeadText.text  =  LanguageManager.Instance.GetTextValue ("WinHead") ;
-		playAgainText.text  =  LanguageManager.Instance.GetTextValue ("WinAgain") ;
-		shareText.text  =  LanguageManager.Instance.GetTextValue ("WinShare") ;
-		inviteText.text  =  LanguageManager.Instance.GetTextValue ("FBIvite") ;
+		resultHeadText.text  =  LanguageManager.Instance.GetTextValue (Constants.WIN_HEADER_TEXT) ;
+		playAgainText.text  =  LanguageManager.Instance.GetTextValue (Constants.WIN_PLAY_AGAIN) ;
+		shareText.text  =  LanguageManager.Instance.GetTextValue (Constants.WIN_SHARE) ;
+		inviteText.text  =  LanguageManager.Instance.GetTextValue (Constants.SETTING_INVITE) ;
 
 	}
 }

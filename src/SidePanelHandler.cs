@@ -61,7 +61,7 @@ public class SidePanelHandler : MonoBehaviour {
 	}
 
 	public void UpdateText(){
-		categoryText.text = LanguageManager.Instance.GetTextValue("CatBtn") ;
-		lobbyText.text = LanguageManager.Instance.GetTextValue("SideLobby") ;
+		categoryText.text = LanguageManager.Instance.GetTextValue(Constants.LOBBY_CAT) ;
+		lobbyText.text = LanguageManager.Instance.GetTextValue(Constants.SIDE_LOBBY) ;
 	}
 }

@@ -10,16 +10,16 @@ public class UnlockAlert : MonoBehaviour {
 	/// </summary>
 	void OnEnable () {
 		
-		title.text = LanguageManager.Instance.GetTextValue ("UnlockTitle") ;
-		message.text = LanguageManager.Instance.GetTextValue ("Unlocked") ;
-		okText.text = LanguageManager.Instance.GetTextValue ("Ok") ; 
+		title.text = LanguageManager.Instance.GetTextValue (Constants.ALERT_UNLOCKED) ;
+		message.text = LanguageManager.Instance.GetTextValue (Constants.ALERT_UNLOCKED_MESSAGE) ;
+		okText.text = LanguageManager.Instance.GetTextValue (Constants.ALERT_OK) ; 
 	}
 	// Use this for initialization
 	void Start () {
 		
-		title.text = LanguageManager.Instance.GetTextValue ("UnlockTitle") ;
-		message.text = LanguageManager.Instance.GetTextValue ("Unlocked") ;
-		okText.text = LanguageManager.Instance.GetTextValue ("Ok") ; 
+		title.text = LanguageManager.Instance.GetTextValue (Constants.ALERT_UNLOCKED) ;
+		message.text = LanguageManager.Instance.GetTextValue (Constants.ALERT_UNLOCKED_MESSAGE) ;
+		okText.text = LanguageManager.Instance.GetTextValue (Constants.ALERT_OK) ; 
 	}
 	public void StayAlert(){
 		
