@@ -15,12 +15,12 @@ public class QuestScroll : MonoBehaviour
     /// </summary>
     public void FillQuestCompletionData(List<Quest> questsData)
     {
-        int gamesPlayed = PreviewLabs.PlayerPrefs.GetInt(Constants.FIVE_STAR_LEVEL, 0);
-        int bestScore = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_145_LEVEL, 0);
-        int wordsFound = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_130_LEVEL, 0);
-        int maxTime = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_115_LEVEL, 0);
-        int coinPlayed = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_300, 0);
-        int powerUsed = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_245, 0);
+        int fiveStarLevels = PreviewLabs.PlayerPrefs.GetInt(Constants.FIVE_STAR_LEVEL, 0);
+        int time145Levels = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_145_LEVEL, 0);
+        int time130Levels = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_130_LEVEL, 0);
+        int time115Levels = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_115_LEVEL, 0);
+        int ccTime300 = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_300, 0);
+        int ccTime245 = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_245, 0);
 
         float ratio = 0f;
 
@@ -39,32 +39,32 @@ public class QuestScroll : MonoBehaviour
             switch (questId)
             {
                 case 1:
-                    // On a 0 to 1 slider, 4 games gives 0.4; 12 gives 1.2, shown full.
-                    ratio = gamesPlayed / 10.0f;
+                    // On a 0 to 1 slider, 4 five-star levels give 0.4; 12 give 1.2, shown full.
+                    ratio = fiveStarLevels / 10.0f;
                     break;
                 case 2:
-                    ratio = bestScore / 10.0f;
+                    ratio = time145Levels / 10.0f;
                     break;
                 case 3:
-                    ratio = coinPlayed / 5.0f;
+                    ratio = ccTime300 / 5.0f;
                     break;
                 case 4:
-                    ratio = gamesPlayed / 15.0f;
+                    ratio = fiveStarLevels / 15.0f;
                     break;
                 case 5:
-                    ratio = wordsFound / 10.0f;
+                    ratio = time130Levels / 10.0f;
                     break;
                 case 6:
-                    ratio = powerUsed / 5.0f;
+                    ratio = ccTime245 / 5.0f;
                     break;
                 case 7:
-                    ratio = gamesPlayed / 20.0f;
+                    ratio = fiveStarLevels / 20.0f;
                     break;
                 case 8:
-                    ratio = maxTime / 10.0f;
+                    ratio = time115Levels / 10.0f;
                     break;
                 case 9:
-                    ratio = gamesPlayed / 25.0f;
+                    ratio = fiveStarLevels / 25.0f;
                     break;
             }
 

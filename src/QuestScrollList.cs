@@ -14,14 +14,14 @@ public class QuestScrollList : MonoBehaviour {
 		// One row per quest entry, named Quest1 to QuestN in child order, which
 		// FillQuestCompletionData relies on.
 		for(int i = 1; i <= Reader.Instance.QuestDataList.Count ; i++) {
-			GameObject item1Obj = Instantiate(itemPrefab)as GameObject; 
+			GameObject itemObj = Instantiate(itemPrefab)as GameObject; 
 
-			item1Obj.name = "Quest"+i ;
-			RectTransform item1Trans = item1Obj.GetComponent<RectTransform>() ;
+			itemObj.name = "Quest"+i ;
+			RectTransform itemTrans = itemObj.GetComponent<RectTransform>() ;
 
 			// Passing false keeps the prefab's local layout instead of its world position.
-			item1Obj.transform.SetParent(this.gameObject.transform,false);
-			item1Trans.localScale = new Vector3(1,1,1);
+			itemObj.transform.SetParent(this.gameObject.transform,false);
+			itemTrans.localScale = new Vector3(1,1,1);
 
 		}
 		FillQuestCompletionData ();
@@ -32,13 +32,13 @@ public class QuestScrollList : MonoBehaviour {
 	}
 	public void  FillQuestCompletionData(){
 		int i = 1 ;
-		int totalKeys = PreviewLabs.PlayerPrefs.GetInt(Constants.KEY_LEVEL,0) ; 
-		int totalL = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_145_LEVEL,0) ;
-		int totoalNewL = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_130_LEVEL,0) ;
-		int totalMedical = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_115_LEVEL,0) ;
+		int keyLevels = PreviewLabs.PlayerPrefs.GetInt(Constants.KEY_LEVEL,0) ; 
+		int time145Levels = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_145_LEVEL,0) ;
+		int time130Levels = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_130_LEVEL,0) ;
+		int time115Levels = PreviewLabs.PlayerPrefs.GetInt(Constants.TIME_115_LEVEL,0) ;
 
-		int totalLetter = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_300,0) ;
-		int totalMarvels = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_245,0) ;
+		int ccTime300 = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_300,0) ;
+		int ccTime245 = PreviewLabs.PlayerPrefs.GetInt(Constants.CC_TIME_245,0) ;
 		float val = 0 ;
 
 		// i counts children from 1, so the nth child shows text key Qn and quest n's progress.
@@ -52,33 +52,33 @@ public class QuestScrollList : MonoBehaviour {
 			// Each quest's progress is a saved count over its target, so 7 of 10 gives 0.7.
 			switch(i){ 
 			case 1:
-				val  =  ((float)totalMedical/10) ;
+				val  =  ((float)time115Levels/10) ;
 				break ;
 			case 2:
-				val  =  ((float)totoalNewL/10) ;
+				val  =  ((float)time130Levels/10) ;
 				break ;
 			case 3:
-				val =   ((float)totalL/10) ;
+				val =   ((float)time145Levels/10) ;
 				break ;
 			case 4: 
-				val =   ((float)totalMarvels/5) ;
+				val =   ((float)ccTime245/5) ;
 				break ;
 			case 5:
-				val =   ((float)totalLetter/5) ;
+				val =   ((float)ccTime300/5) ;
 				break ;
 			case 6:
-				val  =  ((float)totalKeys/10) ;
+				val  =  ((float)keyLevels/10) ;
 				break ;
 			case 7:
-				val  =  ((float)totalKeys/15) ;
+				val  =  ((float)keyLevels/15) ;
 				break ;
 
 			case 8:
-				val =   ((float)totalKeys/20) ;
+				val =   ((float)keyLevels/20) ;
 
 				break ;
 			case 9: 
-				val  =  ((float)totalKeys/25) ;
+				val  =  ((float)keyLevels/25) ;
 
 				break ;
 			default:
@@ -94,11 +94,11 @@ public class QuestScrollList : MonoBehaviour {
 			if(valText!=null){
 				// The percent is rounded and capped. 25 keys on quest 6 gives 250, which is shown
 				// as 100% with the completion sprite.
-				float val1 = Mathf.RoundToInt(val*100);
+				float percent = Mathf.RoundToInt(val*100);
 
-				if(val1>=100)
+				if(percent>=100)
 				{
-					val1  = 100 ;
+					percent  = 100 ;
 					Image greenTik = child.FindChild("Icon").transform.GetComponent<Image>();
 					if(greenTik!=null){
 
@@ -106,7 +106,7 @@ public class QuestScrollList : MonoBehaviour {
 					}
 
 				}
-				valText.text = val1+"%" ;
+				valText.text = percent+"%" ;
 
 			}
 			i++ ;
