@@ -111,9 +111,9 @@ public class CategoryScrollList : MonoBehaviour
 				if(keyImage != null){
 					// Unlike the other lookups, keyCnt here is used without a null check.
 					Text keyCnt = keyImage.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-					// The key count shown equals puzzleCount; the multiplier is 1. For example, 12
+					// The key count shown is puzzleCount times KEYS_PER_LEVEL (1). For example, 12
 					// puzzles shows 12.
-					keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+					keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 				}
 			}else{
 				// Slots past the end of the list are hidden through the button's parent, so the
@@ -148,13 +148,13 @@ public class CategoryScrollList : MonoBehaviour
 			// 12 and above get no lock handling here and keep the lock look set in the fill.
 			if(i>6){
 				//Level 8
-				if(GameData.en8_lock && i==7 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+				if(GameData.en8_lock && i==7 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 					levelButtons[i].interactable = false;
 					levelButtons[i].image.color = lockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){
 						Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 					if(keyImage != null){
@@ -180,7 +180,7 @@ public class CategoryScrollList : MonoBehaviour
 					if(keyImage != null){
 						keyImage.transform.gameObject.SetActive(true);
 						Text keyCnt = keyImage.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					
 					Text details = levelButtons[i].transform.FindChild("Details").transform.GetComponent<Text>();
@@ -191,7 +191,7 @@ public class CategoryScrollList : MonoBehaviour
 					// The flag is still set but there are enough keys. The unlock alert fires at
 					// most once per category, but the button keeps its locked look until the flag
 					// changes elsewhere.
-					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 						// The prefs key is numbered from i ("alert7" for index 7), not from the
 						// "Level 8" label used in the comments.
 						bool alert = PreviewLabs.PlayerPrefs.GetBool("alert7",false);
@@ -208,7 +208,7 @@ public class CategoryScrollList : MonoBehaviour
 						Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 						if(image != null){
 							Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 						}
 						Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 						if(keyImage != null){
@@ -223,13 +223,13 @@ public class CategoryScrollList : MonoBehaviour
 				}
 				
 				//Level 9
-				if(GameData.en9_lock && i==8 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+				if(GameData.en9_lock && i==8 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 					levelButtons[i].interactable = false;
 					levelButtons[i].image.color = lockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){
 						Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 					if(keyImage != null){
@@ -256,7 +256,7 @@ public class CategoryScrollList : MonoBehaviour
 						Debug.Log("Setting Key icon");
 						keyImage.transform.gameObject.SetActive(true);
 						Text keyCnt = keyImage.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					
 					Text details = levelButtons[i].transform.FindChild("Details").transform.GetComponent<Text>();
@@ -264,7 +264,7 @@ public class CategoryScrollList : MonoBehaviour
 						details.text = ""+Reader.Instance.LevelDataList[i].puzzleCount+" "+puzzles;
 					}
 				}else if(GameData.en9_lock && i==8){
-					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 						bool alert2 = PreviewLabs.PlayerPrefs.GetBool("alert8",false);
 						if(!alert2)
 						{
@@ -275,7 +275,7 @@ public class CategoryScrollList : MonoBehaviour
 						Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 						if(image != null){
 							Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 						}
 						Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 						if(keyImage != null){
@@ -290,13 +290,13 @@ public class CategoryScrollList : MonoBehaviour
 				}
 
 				//Level10
-				if(GameData.en10_lock && i==9 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+				if(GameData.en10_lock && i==9 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 					levelButtons[i].interactable = false;
 					levelButtons[i].image.color = lockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){
 						Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 					if(keyImage != null){
@@ -322,7 +322,7 @@ public class CategoryScrollList : MonoBehaviour
 					if(keyImage != null){
 						keyImage.transform.gameObject.SetActive(true);
 						Text keyCnt = keyImage.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					
 					Text details = levelButtons[i].transform.FindChild("Details").transform.GetComponent<Text>();
@@ -330,7 +330,7 @@ public class CategoryScrollList : MonoBehaviour
 						details.text = ""+Reader.Instance.LevelDataList[i].puzzleCount+" "+puzzles;
 					}
 				}else if(GameData.en10_lock && i==9){
-					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 						bool alert = PreviewLabs.PlayerPrefs.GetBool("alert9",false);
 						if(!alert)
 						{
@@ -341,7 +341,7 @@ public class CategoryScrollList : MonoBehaviour
 						Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 						if(image != null){
 							Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 						}
 						Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 						if(keyImage != null){
@@ -356,13 +356,13 @@ public class CategoryScrollList : MonoBehaviour
 				}
 
 				//Level11
-				if(GameData.en11_lock && i==10 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+				if(GameData.en11_lock && i==10 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 					levelButtons[i].interactable = false;
 					levelButtons[i].image.color = lockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){
 						Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 					if(keyImage != null){
@@ -388,7 +388,7 @@ public class CategoryScrollList : MonoBehaviour
 					if(keyImage != null){
 						keyImage.transform.gameObject.SetActive(true);
 						Text keyCnt = keyImage.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					
 					Text details = levelButtons[i].transform.FindChild("Details").transform.GetComponent<Text>();
@@ -396,7 +396,7 @@ public class CategoryScrollList : MonoBehaviour
 						details.text = ""+Reader.Instance.LevelDataList[i].puzzleCount+" "+puzzles;
 					}
 				}else if(GameData.en11_lock && i==10){
-					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 						bool alert = PreviewLabs.PlayerPrefs.GetBool("alert10",false);
 						if(!alert)
 						{
@@ -407,7 +407,7 @@ public class CategoryScrollList : MonoBehaviour
 						Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 						if(image != null){
 							Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 						}
 						Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 						if(keyImage != null){
@@ -422,13 +422,13 @@ public class CategoryScrollList : MonoBehaviour
 				}
 
 				//Level12
-				if(GameData.en12_lock && i==11 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+				if(GameData.en12_lock && i==11 && GameData.totalKeys < (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 					levelButtons[i].interactable = false;
 					levelButtons[i].image.color = lockedColor;
 					Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 					if(image != null){
 						Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 					if(keyImage != null){
@@ -454,7 +454,7 @@ public class CategoryScrollList : MonoBehaviour
 					if(keyImage != null){
 						keyImage.transform.gameObject.SetActive(true);
 						Text keyCnt = keyImage.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+						keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 					}
 					
 					Text details = levelButtons[i].transform.FindChild("Details").transform.GetComponent<Text>();
@@ -462,7 +462,7 @@ public class CategoryScrollList : MonoBehaviour
 						details.text = ""+Reader.Instance.LevelDataList[i].puzzleCount+" "+puzzles;
 					}
 				}else if(GameData.en12_lock && i==11){
-					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*1)){
+					if(GameData.totalKeys >= (Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL)){
 						bool alert = PreviewLabs.PlayerPrefs.GetBool("alert11",false);
 						if(!alert)
 						{
@@ -473,7 +473,7 @@ public class CategoryScrollList : MonoBehaviour
 						Image image = levelButtons[i].transform.FindChild("Icon").transform.GetComponent<Image>();
 						if(image != null){
 							Text keyCnt = image.transform.FindChild("KeyCount").transform.GetComponent<Text>();
-							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*1;
+							keyCnt.text = ""+Reader.Instance.LevelDataList[i].puzzleCount*Constants.KEYS_PER_LEVEL;
 						}
 						Image keyImage = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 						if(keyImage != null){
