@@ -7,16 +7,16 @@ public class LevelData
 {
 
 	//' Singleton '
-	private List<string> subLevelData;
+	private List<string> wordList;
 	private static readonly LevelData instance;
 
 	private LevelData ()
 	{
 		Debug.Log ("INIT ONE TIME  NJJJJJJJJJJJ");
 		
-		subLevelData = new List<string>();
+		wordList = new List<string>();
 		
-		ReadAllSubLevelData ();
+		ReadAllWords ();
 
 	}
 
@@ -31,7 +31,7 @@ public class LevelData
 
 
 	//===============================
-	void ReadAllSubLevelData ()
+	void ReadAllWords ()
 	{
 		try {
 						TextAsset txtAsset = Resources.Load ("words") as TextAsset;
@@ -42,7 +42,7 @@ public class LevelData
 			{
 				if (allWords[i].Length>0)
 					{
-						subLevelData.Add (allWords [i]);
+						wordList.Add (allWords [i]);
 					}
 			}
 						// Counts all split pieces, empty lines included.
@@ -58,10 +58,7 @@ public class LevelData
 	{
 		
 		// Linear, case-sensitive search.
-		bool wExists = subLevelData.Contains(word);
-		
-
-		return wExists;
+		return wordList.Contains(word);
 	}
 
 }
