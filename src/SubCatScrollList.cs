@@ -41,7 +41,7 @@ public class SubCatScrollList : MonoBehaviour {
 				}
 
 				// SETTING KEY  
-				bool isKeyAvailable  = PreviewLabs.PlayerPrefs.GetBool(KeyForKey(i+1),false) ; 
+				bool isKeyAvailable  = PreviewLabs.PlayerPrefs.GetBool(KeyNameForLevel(i+1),false) ; 
 				Image keyIcon = levelButtons[i].transform.FindChild("KeyIcon").transform.GetComponent<Image>();
 
 				if(isKeyAvailable){
@@ -67,9 +67,8 @@ public class SubCatScrollList : MonoBehaviour {
 		currentPos.y = -200 ;
 		this.gameObject.transform.parent.GetComponent<ScrollRect>().content.position = currentPos;
 	}
-	private string KeyForKey(int index){
+	private string KeyNameForLevel(int index){
 		// Level numbers are 1-based, so category 2's first row gives "en_2_1_key".
-		string key = "en_"+GameData.mainCategoryIndex+"_"+index+"_key" ;
-		return key ;
+		return "en_"+GameData.mainCategoryIndex+"_"+index+"_key" ;
 	}
 }
